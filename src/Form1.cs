@@ -269,7 +269,7 @@ namespace Physio
         {
             using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                openFileDialog.Title = "Soud file";
+                openFileDialog.Title = "Sound file";
                 openFileDialog.Filter = "Sound files (*.wav;*.mp3)|*.wav;*.mp3|All files (*.*)|*.*";
                 openFileDialog.InitialDirectory = @"C:\Windows\Media";
                 if (openFileDialog.ShowDialog() == DialogResult.OK)

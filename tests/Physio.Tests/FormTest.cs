@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -19,7 +21,11 @@ namespace Physio.Tests
 
         protected FormTest()
         {
-            Settings.Default.Reset();
+            // Mono's Settings.Reset keeps the saved values, so each option is set to its default.
+            foreach (SettingsProperty option in Settings.Default.Properties)
+            {
+                Settings.Default[option.Name] = TypeDescriptor.GetConverter(option.PropertyType).ConvertFromInvariantString((string)option.DefaultValue);
+            }
             form = new Form1();
             form.Show();
         }
@@ -78,12 +84,12 @@ namespace Physio.Tests
         }
 
         /// <summary>
-        /// Runs the message loop until done() holds, for at most five seconds.
+        /// Runs the message loop until done() holds, for at most five seconds by default.
         /// </summary>
-        protected static bool Until(Func<bool> done)
+        protected static bool Until(Func<bool> done, int milliseconds = 5000)
         {
             var clock = Stopwatch.StartNew();
-            while (!done() && clock.ElapsedMilliseconds < 5000)
+            while (!done() && clock.ElapsedMilliseconds < milliseconds)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);

@@ -35,6 +35,8 @@ namespace Physio.Tests
             Assert.Equal("Stop", test.Text);
             test.PerformClick();
             Assert.Equal("Test", test.Text);
+            // The stopped player's PlaybackStopped is handled here, before the test ends.
+            Assert.False(Until(() => test.Text != "Test", 300));
         }
 
         [Fact]

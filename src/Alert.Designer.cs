@@ -54,10 +54,8 @@ namespace Physio
             // Alert
             // 
             AcceptButton = btOk;
-            AutoScaleDimensions = new System.Drawing.SizeF(9F, 21F);
-            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             ClientSize = new System.Drawing.Size(420, 155);
-            ControlBox = false;
             Controls.Add(btPause);
             Controls.Add(btOk);
             Controls.Add(lbText);

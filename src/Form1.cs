@@ -38,7 +38,7 @@ namespace Physio
         }
 
         /// <summary>
-        /// On sleep, the countdown stops. On wake, it restarts from the full delay.
+        /// On sleep, the countdown stops. On wake, unless paused, it restarts from the full delay.
         /// </summary>
         private void PowerModeChanged(object sender, PowerModeChangedEventArgs e)
         {
@@ -46,7 +46,7 @@ namespace Physio
             {
                 StopTimer();
             }
-            else if (e.Mode == PowerModes.Resume)
+            else if (e.Mode == PowerModes.Resume && !cbPause.Checked)
             {
                 StartTimer();
             }
@@ -307,7 +307,11 @@ namespace Physio
             
             this.timer.Stop();
             this.timer.Interval = 1000 * s;
-            this.timer.Start();
+            // While paused, the timer stays stopped until EndPause.
+            if (!cbPause.Checked)
+            {
+                this.timer.Start();
+            }
         }
 
         private void StartTimer()

@@ -120,6 +120,11 @@ namespace Physio.Tests
             Assert.True(Countdown.Enabled);
             Assert.Equal(180000, Countdown.Interval);
             Assert.True(Served < 60);
+
+            Field<ToolStripMenuItem>("menuPause").PerformClick();
+            powerModeChanged.Invoke(form, new object?[] { null, new PowerModeChangedEventArgs(PowerModes.Suspend) });
+            powerModeChanged.Invoke(form, new object?[] { null, new PowerModeChangedEventArgs(PowerModes.Resume) });
+            Assert.False(Countdown.Enabled);
         }
     }
 }

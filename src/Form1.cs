@@ -420,6 +420,11 @@ namespace Physio
                 // continue the countdown rather than start over. For example, with 3 minutes and
                 // 50 s elapsed, the interval becomes 130 s.
                 Int32 secToNext = Settings.Default.timeDelay * minuta - (Int32)this.stopwatch.Elapsed.TotalSeconds;
+                // A new delay already used up leaves two seconds, as in SetNewTimeDelay.
+                if (secToNext < 2)
+                {
+                    secToNext = 2;
+                }
                 this.StopTimer();
                 this.timer.Interval = 1000 * secToNext;
                 stopwatch.Stop();

@@ -88,6 +88,12 @@ namespace Physio.Tests
             Assert.True(Countdown.Enabled);
             Assert.InRange(Countdown.Interval, 129000, 130000);
             Assert.True(Served >= 50);
+
+            // A pause in the two seconds left by a delay already served keeps those two seconds.
+            Serve(150);
+            Find<NumericUpDown>("numTimeDelay").Value = 2;
+            pause.Checked = true;
+            Assert.Equal(2000, Countdown.Interval);
         }
 
         [Fact]

@@ -398,6 +398,7 @@ namespace Physio
             else { 
                 StartTimer(); 
             }
+            alert.Dispose();
 
             // Only a played sound file is stopped here, after the alert closes. A beep returns
             // from StartSound with false, so there is nothing to stop.

@@ -19,9 +19,11 @@ namespace Physio.Tests
         {
             Find<TextBox>("txtTextToDisplay").Text = "Stretch now";
             Countdown.Interval = 2000;
-            Answer("OK");
+            // The alert is disposed when it closes, so its text is read while it is open.
+            string? shown = null;
+            Answer("OK", () => (shown = Application.OpenForms["Alert"]?.Controls.Find("lbText", false)[0].Text) != null);
             Tick(Countdown);
-            Assert.Equal("Stretch now", dialog!.Controls.Find("lbText", false)[0].Text);
+            Assert.Equal("Stretch now", shown);
             Assert.True(Countdown.Enabled);
             Assert.Equal(180000, Countdown.Interval);
 

@@ -92,7 +92,7 @@ namespace Physio
             menuExit.Size = new System.Drawing.Size(116, 22);
             menuExit.Text = "Exit";
             menuExit.ToolTipText = "Exit Physio";
-            menuExit.Click += menuExit_Click_1;
+            menuExit.Click += menuExit_Click;
             // 
             // timer
             // 
@@ -297,7 +297,7 @@ namespace Physio
             btExit.TabIndex = 9;
             btExit.Text = "Exit";
             btExit.UseVisualStyleBackColor = true;
-            btExit.Click += menuExit_Click_1;
+            btExit.Click += menuExit_Click;
             // 
             // lbOk
             // 

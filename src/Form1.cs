@@ -77,7 +77,7 @@ namespace Physio
             cbPause.Checked = !cbPause.Checked;
         }
 
-        private void menuExit_Click_1(object sender, EventArgs e)
+        private void menuExit_Click(object sender, EventArgs e)
         {
             // Options are saved and the Run entry is updated before the timers stop and the app
             // exits.

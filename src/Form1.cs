@@ -125,8 +125,7 @@ namespace Physio
             {
                 if (cbAutoStart.Checked)
                 {
-                    string? executablePath = System.Windows.Forms.Application.ExecutablePath;
-                    rk!.SetValue(appName, $"\"{executablePath}\"");
+                    rk!.SetValue(appName, $"\"{System.Windows.Forms.Application.ExecutablePath}\"");
                 }
                 else
                 {
